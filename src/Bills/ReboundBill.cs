@@ -1,0 +1,16 @@
+namespace Zalvotia.Ics.Rebound.Bills;
+
+public class ReboundBill
+{
+    public Guid Id { get; set; }
+
+    public string BillNo { get; set; }
+
+    public Guid ProjectId { get; set; }
+
+    public string ProjectName { get; set; }
+
+    public string Remark { get; set; }
+
+    public bool IsUploaded { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zalvotia.Ics.Rebound.Clients.Dtos;
+
+public class ReboundClientDto : CreateUpdateReboundClientDto
+{
+    public Guid Id { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.Rebound.Localization;
+
+public class ReboundResource
+{
+}

@@ -1,0 +1,9 @@
+using Volo.Abp.AspNetCore.Mvc;
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Rebound;
+
+[DependsOn(typeof(AbpAspNetCoreMvcModule))]
+public class ReboundHttpApiModule : AbpModule
+{
+}
