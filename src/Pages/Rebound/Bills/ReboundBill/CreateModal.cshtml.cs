@@ -1,7 +1,7 @@
 using Zalvotia.Ics.Rebound.Bills.Dtos;
 using System;
 using System.Threading.Tasks;
-using ComponentModel = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill.ViewModels;
+using ViewModels = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill.ViewModels;
 using Zalvotia.Ics.Rebound.Bills;
 using Microsoft.AspNetCore.Mvc;
 
@@ -13,7 +13,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill
     public class CreateModalModel : ReboundPageModel
     {
         [BindProperty]
-        public ComponentModel.CreateEditReboundBillViewModel ViewModel { get; set; }
+        public ViewModels.CreateEditReboundBillViewModel ViewModel { get; set; }
 
         private readonly IReboundBillAppService _service;
 
@@ -28,7 +28,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill
         /// </summary>
         public virtual async Task OnGetAsync()
         { 
-            ViewModel = new ComponentModel.CreateEditReboundBillViewModel();
+            ViewModel = new ViewModels.CreateEditReboundBillViewModel();
             ViewModel.ProjectId = Guid.Empty;
             await Task.CompletedTask;
         }
@@ -39,7 +39,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill
         /// </summary>
         public virtual async Task<IActionResult> OnPostAsync()
         {
-            var createDto = ObjectMapper.Map<ComponentModel.CreateEditReboundBillViewModel, CreateUpdateReboundBillDto>(ViewModel);
+            var createDto = ObjectMapper.Map<ViewModels.CreateEditReboundBillViewModel, CreateUpdateReboundBillDto>(ViewModel);
             await _service.CreateAsync(createDto);
             return NoContent();
         }

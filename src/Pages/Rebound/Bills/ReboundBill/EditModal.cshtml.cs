@@ -2,7 +2,7 @@ using Zalvotia.Ics.Rebound.Bills.Dtos;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
-using ComponentModel = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill.ViewModels;
+using ViewModels = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill.ViewModels;
 using Zalvotia.Ics.Rebound.Bills;
 
 namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill
@@ -18,7 +18,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill
         public Guid Id { get; set; }
 
         [BindProperty]
-        public ComponentModel.CreateEditReboundBillViewModel ViewModel { get; set; }
+        public ViewModels.CreateEditReboundBillViewModel ViewModel { get; set; }
 
         private readonly IReboundBillAppService _service;
 
@@ -30,7 +30,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill
         public virtual async Task OnGetAsync()
         { 
             var reboundBillDto = await _service.GetAsync(Id);
-            ViewModel = ObjectMapper.Map<ReboundBillDto, ComponentModel.CreateEditReboundBillViewModel>(reboundBillDto);
+            ViewModel = ObjectMapper.Map<ReboundBillDto, ViewModels.CreateEditReboundBillViewModel>(reboundBillDto);
         }
 
         /// <summary>
@@ -40,7 +40,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill
         public virtual async Task<IActionResult> OnPostAsync()
         {
 
-            var createUpdateDto = ObjectMapper.Map<ComponentModel.CreateEditReboundBillViewModel, CreateUpdateReboundBillDto>(ViewModel);
+            var createUpdateDto = ObjectMapper.Map<ViewModels.CreateEditReboundBillViewModel, CreateUpdateReboundBillDto>(ViewModel);
             await _service.UpdateAsync(Id, createUpdateDto);
             return NoContent();
         }

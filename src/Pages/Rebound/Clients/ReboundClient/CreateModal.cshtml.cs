@@ -1,7 +1,7 @@
 using Zalvotia.Ics.Rebound.Clients.Dtos;
 using System;
 using System.Threading.Tasks;
-using ComponentModel = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient.ViewModels;
+using ViewModels = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient.ViewModels;
 using Zalvotia.Ics.Rebound.Clients;
 using Microsoft.AspNetCore.Mvc;
 
@@ -13,7 +13,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient
     public class CreateModalModel : ReboundPageModel
     {
         [BindProperty]
-        public ComponentModel.CreateEditReboundClientViewModel ViewModel { get; set; }
+        public ViewModels.CreateEditReboundClientViewModel ViewModel { get; set; }
 
         private readonly IReboundClientAppService _service;
 
@@ -28,7 +28,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient
         /// </summary>
         public virtual async Task<IActionResult> OnPostAsync()
         {
-            var createDto = ObjectMapper.Map<ComponentModel.CreateEditReboundClientViewModel, CreateUpdateReboundClientDto>(ViewModel);
+            var createDto = ObjectMapper.Map<ViewModels.CreateEditReboundClientViewModel, CreateUpdateReboundClientDto>(ViewModel);
             await _service.CreateAsync(createDto);
             return NoContent();
         }

@@ -2,7 +2,7 @@ using Zalvotia.Ics.Rebound.Clients.Dtos;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
-using ComponentModel = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient.ViewModels;
+using ViewModels = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient.ViewModels;
 using Zalvotia.Ics.Rebound.Clients;
 
 namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient
@@ -17,7 +17,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient
         public Guid Id { get; set; }
 
         [BindProperty]
-        public ComponentModel.CreateEditReboundClientViewModel ViewModel { get; set; }
+        public ViewModels.CreateEditReboundClientViewModel ViewModel { get; set; }
 
         private readonly IReboundClientAppService _service;
 
@@ -33,7 +33,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient
         public virtual async Task OnGetAsync()
         { 
             var reboundClientDto = await _service.GetAsync(Id);
-            ViewModel = ObjectMapper.Map<ReboundClientDto, ComponentModel.CreateEditReboundClientViewModel>(reboundClientDto);
+            ViewModel = ObjectMapper.Map<ReboundClientDto, ViewModels.CreateEditReboundClientViewModel>(reboundClientDto);
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient
         public virtual async Task<IActionResult> OnPostAsync()
         {
 
-            var createUpdateDto = ObjectMapper.Map<ComponentModel.CreateEditReboundClientViewModel, CreateUpdateReboundClientDto>(ViewModel);
+            var createUpdateDto = ObjectMapper.Map<ViewModels.CreateEditReboundClientViewModel, CreateUpdateReboundClientDto>(ViewModel);
             await _service.UpdateAsync(Id, createUpdateDto);
             return NoContent();
         }
