@@ -22,21 +22,21 @@ public class ReboundMenuContributor : IMenuContributor
 		var l = context.GetLocalizer<ReboundResource>();
 		// Built before the permission checks so that child items can be attached to it. It is
 		// added only if at least one child survives.
-		var group = new ApplicationMenuItem("Rebound", l["Menu:Rebound"], url: "~/Rebound", icon: "fa fa-dot-circle-o", order: 1000);
+		var group = new ApplicationMenuItem(ReboundMenus.Prefix, l["Menu:Rebound"], url: "~/Rebound", icon: "fa fa-dot-circle-o", order: 1000);
 
 		// The permission names match the constants in ReboundMenus. Each item appears only when
 		// its permission is granted.
 		if (await context.IsGrantedAsync("Rebound.ReboundRecord"))
 		{
-			group.AddItem(new ApplicationMenuItem("Rebound.ReboundRecord", l["Menu:ReboundRecord"], "/Rebound/Records/ReboundRecord"));
+			group.AddItem(new ApplicationMenuItem(ReboundMenus.ReboundRecord, l["Menu:ReboundRecord"], "/Rebound/Records/ReboundRecord"));
 		}
 		if (await context.IsGrantedAsync("Rebound.ReboundBill"))
 		{
-			group.AddItem(new ApplicationMenuItem("Rebound.ReboundBill", l["Menu:ReboundBill"], "/Rebound/Bills/ReboundBill"));
+			group.AddItem(new ApplicationMenuItem(ReboundMenus.ReboundBill, l["Menu:ReboundBill"], "/Rebound/Bills/ReboundBill"));
 		}
 		if (await context.IsGrantedAsync("Rebound.ReboundClient"))
 		{
-			group.AddItem(new ApplicationMenuItem("Rebound.ReboundClient", l["Menu:ReboundClient"], "/Rebound/Clients/ReboundClient"));
+			group.AddItem(new ApplicationMenuItem(ReboundMenus.ReboundClient, l["Menu:ReboundClient"], "/Rebound/Clients/ReboundClient"));
 		}
 
 		// Keeps an empty Rebound heading out of the menu for users who hold none of the
