@@ -1,7 +1,6 @@
 using Zalvotia.Ics.Rebound.Bills.Dtos;
 using System;
 using System.Threading.Tasks;
-using ViewModels = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill.ViewModels;
 using Zalvotia.Ics.Rebound.Bills;
 using Microsoft.AspNetCore.Mvc;
 

@@ -2,7 +2,6 @@ using Zalvotia.Ics.Rebound.Bills.Dtos;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
-using ViewModels = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill.ViewModels;
 using Zalvotia.Ics.Rebound.Bills;
 
 namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Bills.ReboundBill

@@ -1,7 +1,6 @@
 using Zalvotia.Ics.Rebound.Clients.Dtos;
 using System;
 using System.Threading.Tasks;
-using ViewModels = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient.ViewModels;
 using Zalvotia.Ics.Rebound.Clients;
 using Microsoft.AspNetCore.Mvc;
 

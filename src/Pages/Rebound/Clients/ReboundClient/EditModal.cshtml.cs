@@ -2,7 +2,6 @@ using Zalvotia.Ics.Rebound.Clients.Dtos;
 using Microsoft.AspNetCore.Mvc;
 using System;
 using System.Threading.Tasks;
-using ViewModels = Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient.ViewModels;
 using Zalvotia.Ics.Rebound.Clients;
 
 namespace Zalvotia.Ics.Rebound.Web.Pages.Rebound.Clients.ReboundClient
